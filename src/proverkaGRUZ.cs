@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class proverkaGRUZ : MonoBehaviour {
+	public static int SEASON_OPEN;
+	public static int MONEY_ADD;
+}
