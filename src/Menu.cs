@@ -121,7 +121,8 @@ public class Menu : MonoBehaviour {
 	{
         // Start hides every area and level screen and zeroes all three mode flags, so the menu
         // always opens on the top-level screen, whatever the static flags held before.
-        AREA_screen.SetActive(false);
+        // AREA_screen stays active with its Renderer off, so the area picker can show it again.
+        AREA_screen.GetComponent<Renderer>().enabled = false;
 
         LEVELS_screen1.SetActive(false);
         LEVELS_screen2.SetActive(false);

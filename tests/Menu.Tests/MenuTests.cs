@@ -10,7 +10,7 @@ using Xunit;
 public class MenuTests
 {
     const string TopMenu = "Start_Game Options Exit";
-    const string Areas = "Exit_AREA AREA_1 AREA_2 AREA_3 AREA_4 AREA_5 AREA_6";
+    const string Areas = "Exit_AREA AREA_screen AREA_1 AREA_2 AREA_3 AREA_4 AREA_5 AREA_6";
     const string Picker = Areas + " AREA_2_LOCK AREA_3_LOCK AREA_4_LOCK AREA_5_LOCK AREA_6_LOCK";
     const string Settings = "Options Exit Settings_screen perfomance Settings_verylow Settings_low Settings_medium Settings_high Settings_veryhigh Settings_fantastic";
     StringWriter output = new StringWriter();
