@@ -142,11 +142,9 @@ public class Menu : MonoBehaviour {
         AREA_5.SetActive(false);
         AREA_6.SetActive(false);
 
-        int HELP;
         // GetInt returns 0 for a missing key, so a fresh install enters this block once. After
         // DATA3 is set to 1 it never runs again, and the player's progress is kept.
-        HELP = PlayerPrefs.GetInt ("DATA3");
-		if (HELP == 0) {
+		if (PlayerPrefs.GetInt ("DATA3") == 0) {
             // Quality is set to Beautiful only on first launch. Later launches keep whatever
             // preset Unity restores.
             QualitySettings.currentLevel = QualityLevel.Beautiful;
